@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ClearRagdolls : MonoBehaviour {
+	public int maxRagdolls;
+	
+	public GameObject rag;
+	void Start () {
+		InvokeRepeating("ClearRags", 1,1);
+	}
+	
+	/// <summary>
+	/// Counts gravity bodies tagged Player and destroys at most one per second once over the limit.
+	/// </summary>
+	void ClearRags () {
+		bool kill = true;
+		int i = 0;
+		foreach(GameObject h in GameObject.FindGameObjectsWithTag("Player")) {
+			if(h.rigidbody.useGravity == kill) {
+				if(!rag) rag = (h);
+				i++;
+			}  
+       }
+
+		if(maxRagdolls < i) Destroy(rag);
+	}
+}
