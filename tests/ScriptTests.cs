@@ -10,13 +10,13 @@ public class ScriptTests {
 	[Fact]
 	public void ClearRagdollsDestroysOneGravityPlayerASecond() {
 		new GameObject().AddComponent<ClearRagdolls>().maxRagdolls = 2;
-		var b = Enumerable.Range(0, 5).Select(i => new GameObject { tag = "Player", rigidbody = new Rigidbody { useGravity = i > 0 } }).ToArray();
+		var bodies = Enumerable.Range(0, 5).Select(i => new GameObject { tag = "Player", rigidbody = new Rigidbody { useGravity = i > 0 } }).ToArray();
 		Play(4);
-		Assert.True(b[1]);
+		Assert.True(bodies[1]);
 		Play(1);
-		Assert.False(b[1]);
+		Assert.False(bodies[1]);
 		Play(12);
-		Assert.Equal(new[] { b[0], b[3], b[4] }, GameObject.FindGameObjectsWithTag("Player"));
+		Assert.Equal(new[] { bodies[0], bodies[3], bodies[4] }, GameObject.FindGameObjectsWithTag("Player"));
 	}
 
 	[Fact]
