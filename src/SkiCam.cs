@@ -24,7 +24,7 @@ public class SkiCam : MonoBehaviour {
 		// Forces the global time scale every frame, so any other setting is overwritten while this
 		// camera runs.
 		Time.timeScale = 0.75f;
-		if(Input.GetKeyDown(KeyCode.F12)) Application.CaptureScreenshot("shot"+showNo+".png");
+		if(Input.GetKeyDown(KeyCode.F12)) Application.CaptureScreenshot("shot"+(showNo++)+".png");
 	    // Early out if we don't have a target
 	    if (!target) return;
 

@@ -48,7 +48,7 @@ public struct Vector3(float x, float y, float z) {
 	public static Vector3 operator /(Vector3 v, float f) => v * (1 / f);
 	public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a - (a - b) * Math.Clamp(t, 0, 1);
 }
-// Turns about the up axis only, as the scripts do.
+// Turns about the up axis only.
 public struct Quaternion(float y) {
 	float y = y;
 	public static Quaternion Euler(float x, float y, float z) => new(y * MathF.PI / 180);

@@ -32,6 +32,7 @@ public class ScriptTests {
 		cam.target.position = new Vector3(5, 0, 2);
 		Play(1);
 		Assert.True(File.Exists("shot7.png"));
+		Assert.Equal(8, cam.showNo);
 		Assert.Equal(1.125f, cam.transform.position.y);
 		Play(7);
 		Vector3 p = cam.transform.position;
