@@ -13,11 +13,10 @@ public class ClearRagdolls : MonoBehaviour {
 	/// Counts gravity bodies tagged Player and destroys at most one per second once over the limit.
 	/// </summary>
 	void ClearRags () {
-		bool kill = true;
 		int i = 0;
 		foreach(GameObject h in GameObject.FindGameObjectsWithTag("Player")) {
-			if(h.rigidbody.useGravity == kill) {
-				if(!rag) rag = (h);
+			if(h.rigidbody.useGravity) {
+				if(!rag) rag = h;
 				i++;
 			}  
        }
