@@ -37,7 +37,7 @@ public class SkiCam : MonoBehaviour {
 		rot += Time.deltaTime;
 
 		// Orbit angle falls 30 degrees per second of scaled time, e.g. 90 degrees after 3 seconds.
-		wantedRotationAngle = 0-rot*30;
+		wantedRotationAngle = -rot*30;
 	    
 	    // Calculate the current rotation angles
 	    float rotationAngle = transform.eulerAngles.y;
